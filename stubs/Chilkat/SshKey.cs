@@ -38,7 +38,7 @@ namespace Chilkat
                 int colon = lines[i].IndexOf(": ", StringComparison.Ordinal);
                 if (colon < 0) continue;
                 string name = lines[i].Substring(0, colon);
-                fields[name] = lines[i].Substring(colon + 2).Trim();
+                fields[name] = lines[i].Substring(colon + 2);
                 if (name.EndsWith("-Lines"))
                 {
                     int count = int.Parse(fields[name]);
