@@ -36,7 +36,7 @@ namespace OpenVPN_Tools
             this.idleTimeoutValue = new System.Windows.Forms.NumericUpDown();
             this.idleTimeoutHelpButton = new System.Windows.Forms.Button();
             this.preferencesDiscardButton = new System.Windows.Forms.Button();
-            this.preferencesSaveButton1 = new System.Windows.Forms.Button();
+            this.preferencesSaveButton = new System.Windows.Forms.Button();
             this.colourSchemeHelpButton = new System.Windows.Forms.Button();
             this.darkModeCheckbox = new System.Windows.Forms.Label();
             this.colourSchemeDarkRadio = new System.Windows.Forms.RadioButton();
@@ -101,15 +101,15 @@ namespace OpenVPN_Tools
             this.preferencesDiscardButton.UseVisualStyleBackColor = true;
             this.preferencesDiscardButton.Click += new System.EventHandler(this.preferencesDiscardButton_Click);
             // 
-            // preferencesSaveButton1
+            // preferencesSaveButton
             // 
-            this.preferencesSaveButton1.Location = new System.Drawing.Point(165, 76);
-            this.preferencesSaveButton1.Name = "preferencesSaveButton1";
-            this.preferencesSaveButton1.Size = new System.Drawing.Size(146, 23);
-            this.preferencesSaveButton1.TabIndex = 101;
-            this.preferencesSaveButton1.Text = "Save Changes";
-            this.preferencesSaveButton1.UseVisualStyleBackColor = true;
-            this.preferencesSaveButton1.Click += new System.EventHandler(this.preferencesSaveButton1_Click);
+            this.preferencesSaveButton.Location = new System.Drawing.Point(165, 76);
+            this.preferencesSaveButton.Name = "preferencesSaveButton";
+            this.preferencesSaveButton.Size = new System.Drawing.Size(146, 23);
+            this.preferencesSaveButton.TabIndex = 101;
+            this.preferencesSaveButton.Text = "Save Changes";
+            this.preferencesSaveButton.UseVisualStyleBackColor = true;
+            this.preferencesSaveButton.Click += new System.EventHandler(this.preferencesSaveButton_Click);
             // 
             // colourSchemeHelpButton
             // 
@@ -175,7 +175,7 @@ namespace OpenVPN_Tools
             this.Controls.Add(this.colourSchemePanel);
             this.Controls.Add(this.colourSchemeHelpButton);
             this.Controls.Add(this.darkModeCheckbox);
-            this.Controls.Add(this.preferencesSaveButton1);
+            this.Controls.Add(this.preferencesSaveButton);
             this.Controls.Add(this.preferencesDiscardButton);
             this.Controls.Add(this.idleTimeoutHelpButton);
             this.Controls.Add(this.idleTimeoutValue);
@@ -201,7 +201,7 @@ namespace OpenVPN_Tools
         private NumericUpDown idleTimeoutValue;
         private Button idleTimeoutHelpButton;
         private Button preferencesDiscardButton;
-        private Button preferencesSaveButton1;
+        private Button preferencesSaveButton;
         private Button colourSchemeHelpButton;
         private Label darkModeCheckbox;
         private RadioButton colourSchemeDarkRadio;

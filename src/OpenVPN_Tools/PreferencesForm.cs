@@ -17,7 +17,7 @@ namespace OpenVPN_Tools
 
 
         //Save changes button
-        private void preferencesSaveButton1_Click(object sender, EventArgs e)
+        private void preferencesSaveButton_Click(object sender, EventArgs e)
         {
             // Saves only when the controls differ from the registry; otherwise tells the user
             // nothing changed.

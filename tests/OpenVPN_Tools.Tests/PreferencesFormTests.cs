@@ -87,7 +87,7 @@ namespace OpenVPN_Tools.Tests
             Open();
             ChangeValues();
 
-            Assert.Equal(new[] { "Saved" }, Answer(DialogResult.OK, Find<Button>("preferencesSaveButton1").PerformClick));
+            Assert.Equal(new[] { "Saved" }, Answer(DialogResult.OK, Find<Button>("preferencesSaveButton").PerformClick));
             Assert.True(GlobalVariables.pendingPreferences);
             using (var key = Registry.CurrentUser.OpenSubKey(KeyPath))
             {
@@ -101,7 +101,7 @@ namespace OpenVPN_Tools.Tests
         {
             Open();
 
-            Assert.Equal(new[] { "Nothing To Save" }, Answer(DialogResult.OK, Find<Button>("preferencesSaveButton1").PerformClick));
+            Assert.Equal(new[] { "Nothing To Save" }, Answer(DialogResult.OK, Find<Button>("preferencesSaveButton").PerformClick));
             Assert.False(GlobalVariables.pendingPreferences);
             using (var key = Registry.CurrentUser.OpenSubKey(KeyPath))
             {
