@@ -38,7 +38,7 @@ namespace OpenVPN_Tools
             this.preferencesDiscardButton = new System.Windows.Forms.Button();
             this.preferencesSaveButton = new System.Windows.Forms.Button();
             this.colourSchemeHelpButton = new System.Windows.Forms.Button();
-            this.darkModeCheckbox = new System.Windows.Forms.Label();
+            this.colourSchemeLabel = new System.Windows.Forms.Label();
             this.colourSchemeDarkRadio = new System.Windows.Forms.RadioButton();
             this.colourSchemeLightRadio = new System.Windows.Forms.RadioButton();
             this.colourSchemePanel = new System.Windows.Forms.Panel();
@@ -122,15 +122,15 @@ namespace OpenVPN_Tools
             this.colourSchemeHelpButton.UseVisualStyleBackColor = true;
             this.colourSchemeHelpButton.Click += new System.EventHandler(this.colourSchemeHelpButton_Click);
             // 
-            // darkModeCheckbox
+            // colourSchemeLabel
             // 
-            this.darkModeCheckbox.AutoSize = true;
-            this.darkModeCheckbox.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.darkModeCheckbox.Location = new System.Drawing.Point(13, 44);
-            this.darkModeCheckbox.Name = "darkModeCheckbox";
-            this.darkModeCheckbox.Size = new System.Drawing.Size(104, 17);
-            this.darkModeCheckbox.TabIndex = 10003;
-            this.darkModeCheckbox.Text = "Colour Scheme";
+            this.colourSchemeLabel.AutoSize = true;
+            this.colourSchemeLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.colourSchemeLabel.Location = new System.Drawing.Point(13, 44);
+            this.colourSchemeLabel.Name = "colourSchemeLabel";
+            this.colourSchemeLabel.Size = new System.Drawing.Size(104, 17);
+            this.colourSchemeLabel.TabIndex = 10003;
+            this.colourSchemeLabel.Text = "Colour Scheme";
             // 
             // colourSchemeDarkRadio
             // 
@@ -174,7 +174,7 @@ namespace OpenVPN_Tools
             this.ClientSize = new System.Drawing.Size(323, 106);
             this.Controls.Add(this.colourSchemePanel);
             this.Controls.Add(this.colourSchemeHelpButton);
-            this.Controls.Add(this.darkModeCheckbox);
+            this.Controls.Add(this.colourSchemeLabel);
             this.Controls.Add(this.preferencesSaveButton);
             this.Controls.Add(this.preferencesDiscardButton);
             this.Controls.Add(this.idleTimeoutHelpButton);
@@ -203,7 +203,7 @@ namespace OpenVPN_Tools
         private Button preferencesDiscardButton;
         private Button preferencesSaveButton;
         private Button colourSchemeHelpButton;
-        private Label darkModeCheckbox;
+        private Label colourSchemeLabel;
         private RadioButton colourSchemeDarkRadio;
         private RadioButton colourSchemeLightRadio;
         private Panel colourSchemePanel;
