@@ -30,8 +30,7 @@ namespace System.Windows.Forms
             if (chilkatSshKey.FromPuttyPrivateKey(text) == false) return;
 
             // Writes PuTTY format text with no passphrase.
-            string openSshPrivateKey = chilkatSshKey.ToPuttyPrivateKey(false);
-            File.WriteAllText(tmpFile, openSshPrivateKey);
+            File.WriteAllText(tmpFile, chilkatSshKey.ToPuttyPrivateKey(false));
         }
     }
 }
