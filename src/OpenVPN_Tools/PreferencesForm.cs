@@ -27,11 +27,8 @@ namespace OpenVPN_Tools
         //On form closing
         private void PreferencesForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            //Warn user if form is being closed with unsaved changes
-            bool cancelClose = AbortClose();
-
-            //Set cancel close flag according to selection
-            e.Cancel = cancelClose;
+            //Warn user if form is being closed with unsaved changes, and set cancel close flag according to selection
+            e.Cancel = AbortClose();
         }
 
         //Discard changes button
@@ -176,10 +173,8 @@ namespace OpenVPN_Tools
         {
             // Compares the controls with the registry again, so values saved earlier in this
             // session count as unchanged.
-            bool preferenceChange = LoadPreferences("CheckChanges");
-
             //Check if changes don't exist
-            if (preferenceChange == false)
+            if (LoadPreferences("CheckChanges") == false)
             {
                 // Nothing unsaved, so the close goes ahead without asking.
                 return false;
